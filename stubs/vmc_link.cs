@@ -1,4 +1,4 @@
-// Stands in for the device's SDK: only the members that the link callback uses.
+// Stands in for the device's SDK.
 namespace com.bitmick.marshall.protocol.vmc_link
 {
     public interface vmc_link_events_t

@@ -1,6 +1,7 @@
 #:package xunit.v3@3.2.2
 #:project ../src
 using com.bitmick.marshall.protocol.vmc_link;
+using NLog;
 using Service.Device;
 using Xunit;
 
@@ -11,18 +12,21 @@ public class LinkJobs
     {
         var vpos = new VPOS();
         vpos.Start();
-        vpos.LinkEvents.onReady(new vpos_config_t { vpos_serial = new byte[] { (byte)'1', (byte)'2', 0 } });
+        vpos.LinkEvents.onReady(new vpos_config_t { vpos_serial = "12\0"u8.ToArray() });
         Assert.Equal("\0" + "21", vpos.SerialNumber);
     }
 
     [Fact]
-    public void CommErrorLeavesNewHandler()
+    public void CommErrorAlertsAndRestarts()
     {
+        var logs = new NLog.Targets.MemoryTarget { Layout = "${level} ${message}" };
+        LogManager.Setup().LoadConfiguration(c => c.ForLogger().WriteTo(logs));
         var vpos = new VPOS();
         vpos.Start();
         var old = vpos.LinkEvents;
         old.onCommError();
         Assert.NotNull(vpos.LinkEvents);
         Assert.NotSame(old, vpos.LinkEvents);
+        Assert.Contains("Warn DeviceAlert: Nayax VPOS onCommError", logs.Logs);
     }
 }
