@@ -31,7 +31,7 @@ namespace Service.Device
         {
             // Every byte of the serial is decoded as ASCII, including any padding, then reversed:
             // "1234" is stored as "4321".
-            context.SerialNumber = reverse(System.Text.Encoding.ASCII.GetString(config.vpos_serial, 0, config.vpos_serial.Length));
+            context.SerialNumber = reverse(Encoding.ASCII.GetString(config.vpos_serial, 0, config.vpos_serial.Length));
             logger.Info("Nayax VPOS onCommReady: " + context.SerialNumber);
         }
 
