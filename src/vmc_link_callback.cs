@@ -1,6 +1,4 @@
 using System;
-using System.Linq;
-using System.Resources;
 using System.Text;
 using com.bitmick.marshall.protocol.vmc_link;
 
